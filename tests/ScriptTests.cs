@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
 using UnityEngine;
@@ -16,9 +17,10 @@ public class ScriptTests
 	public void TimerLoadsItsSceneAfterTheDelayAndFastGoAtOnce()
 	{
 		TimetoGotoScene timer = new TimetoGotoScene { SceneName = "Level2", Delay = 1 };
+		Stopwatch clock = Stopwatch.StartNew();
 		timer.SendMessage("Start");
-		Assert.NotEqual("Level2", Application.loadedLevelName);
 		Assert.True(SpinWait.SpinUntil(() => Application.loadedLevelName == "Level2", 10000));
+		Assert.True(clock.ElapsedMilliseconds >= 900);
 		new TimetoGotoScene { SceneName = "Level3" }.FastGo();
 		Assert.Equal("Level3", Application.loadedLevelName);
 	}
