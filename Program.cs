@@ -3,9 +3,7 @@ using System;
 using System.Threading;
 using UnityEngine;
 
-TimetoGotoScene timer = new TimetoGotoScene();
-timer.SceneName = args[0];
-MonoBehaviour[] scripts = { new AndroidGoogleAd(), new iAd(), timer };
+MonoBehaviour[] scripts = { new AndroidGoogleAd(), new iAd(), new TimetoGotoScene { SceneName = args[0] } };
 
 void Send(string message)
 {
