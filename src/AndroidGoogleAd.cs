@@ -64,33 +64,22 @@ public class AndroidGoogleAd : MonoBehaviour {
 	/// </summary>
 	public void AD_Top()
 	{
-		// The bottom banner is destroyed first so it is not left on screen beside the new top one.
-		if(banner2 != null)
-		{
-			AndroidAdMobController.instance.DestroyBanner(banner2.id);
-			banner2 = null;
-		}
-		
+		// Both banners are destroyed first so none is left on screen beside the new top one.
+		AD_Del();
 		banner1 = AndroidAdMobController.instance.CreateAdBanner(TextAnchor.UpperCenter, GADBannerSize.BANNER);
 		banner1.Refresh();
 	}
 
 	public void AD_Bot()
 	{
-		if(banner1 != null)
-		{
-			AndroidAdMobController.instance.DestroyBanner(banner1.id);
-			banner1 = null;
-		}
-		
+		AD_Del();
 		banner2 = AndroidAdMobController.instance.CreateAdBanner(TextAnchor.LowerLeft, GADBannerSize.SMART_BANNER);
 		banner2.Refresh();
 	}
 
 	public void AD_Post()
 	{
-		banner1 = null;
-		banner2 = null;
+		AD_Del();
 		AndroidAdMobController.instance.StartInterstitialAd();
 	}
 

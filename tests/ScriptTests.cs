@@ -33,9 +33,11 @@ public class ScriptTests
 		ad.AD_Refresh();
 		ad.AD_Del();
 		ad.AD_Top();
+		ad.AD_Top();
 		Assert.Equal(TextAnchor.UpperCenter, ad.banner1.anchor);
 		Assert.Equal(GADBannerSize.BANNER, ad.banner1.size);
 		int top = ad.banner1.id;
+		ad.AD_Bot();
 		ad.AD_Bot();
 		Assert.DoesNotContain(top, banners.Keys);
 		Assert.Null(ad.banner1);
@@ -49,13 +51,15 @@ public class ScriptTests
 	}
 
 	[Fact]
-	public void AndroidGoogleAdIsReadyFromLoadToOpen()
+	public void AndroidGoogleAdIsReadyFromLoadToOpenAndPostDropsTheBanner()
 	{
 		AndroidGoogleAd ad = new AndroidGoogleAd();
 		ad.SendMessage("Start");
 		AndroidAdMobController.instance.dispatch("on_interstitial_ad_loaded");
+		ad.AD_Top();
 		Assert.True(Ready(ad));
 		ad.AD_Post();
+		Assert.Empty(AndroidAdMobController.instance.banners);
 		Assert.False(Ready(ad));
 	}
 
